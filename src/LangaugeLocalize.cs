@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class LangaugeLocalize : MonoBehaviour {
+    public string WY_key;
+
+    void Awake() {
+
+    }
+    // Use this for initialization
+    void Start()
+    {
+        // The text already set on the label serves as the fallback, so an unknown or empty key
+        // leaves the label unchanged.
+        string defValue = transform.GetComponent<Text>().text; ;
+        string str1 = LocalizationText.GetLocalizeTextByKey(WY_key, defValue);
+        transform.GetComponent<Text>().text = str1;
+    }
+
+}
