@@ -40,7 +40,7 @@ class Ball
         loadPowerInfo(out powerInfo);
         // Each line of BallData after the header is "ballType,powerType", and it maps a ball to a
         // row of BallPower.
-        string data = Resources.Load<TextAsset>("Gamedata/BallData").text;
+        string data = Resources.Load<TextAsset>("GameData/BallData").text;
 
         string[] line = data.Split('\n');
         _data = new Dictionary<int, BallData>();
@@ -61,8 +61,6 @@ class Ball
 
     private void loadPowerInfo(out BallData[] powerInfo)
     {
-        // The path here is "GameData", while BallData uses "Gamedata". Both must resolve in
-        // Resources.
         string data = Resources.Load<TextAsset>("GameData/BallPower").text;
 
         string[] line = data.Split('\n');

@@ -4,7 +4,7 @@ public class LangaugeLocalize : MonoBehaviour {
     public string WY_key;
 
     void Awake() {
-
+        LocalizationText.InitText();
     }
     // Use this for initialization
     void Start()

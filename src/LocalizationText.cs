@@ -29,9 +29,7 @@ public class LocalizationText : MonoBehaviour {
         PutValueInDictionary(Curlanguage);
     }
     /// <summary>
-    /// Only the Chinese branch checks for an empty dictionary. The English branch has no such
-    /// check, so a second call for English, or English after Chinese, throws on the first duplicate
-    /// key from Dictionary.Add.
+    /// Each branch fills the dictionary only while it is empty, so every label may call it.
     /// </summary>
     public static void PutValueInDictionary(GameLanguage lan)
     {
@@ -124,7 +122,7 @@ public class LocalizationText : MonoBehaviour {
             dictionary1.Add("DRAW", "平局");
         }
         // Each key may appear only once per branch, because Add throws on a duplicate.
-        if (lan == GameLanguage.Language_EN)
+        if (lan == GameLanguage.Language_EN && dictionary1.Count == 0)
         {
             Debug.Log("language==" + lan);
             dictionary1.Add("ME", "ME");
@@ -250,6 +248,6 @@ public class LocalizationText : MonoBehaviour {
                 return key;
             }
         }
-        return value;
+        return string.Empty;
     }
  }
