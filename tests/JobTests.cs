@@ -42,8 +42,11 @@ public class JobTests
     {
         AgreeScene agree = agreeScreen();
         agree.agreeUse();
-        runSeconds(0.75f);
+        runSeconds(0.5f);
         agree.agreeInfo();
+        runSeconds(0.5f);
+        agree.agreeUse();
+        agree.agreeUse();
         runSeconds(0.75f);
         Assert.Equal("Test", SceneManager.GetActiveScene().name);
         runSeconds(0.25f);
@@ -295,6 +298,11 @@ public class JobTests
         Assert.Equal(3, GameManager.Instance.enemyBallType);
         Assert.True(field<GameObject>(five, "_equip").activeSelf);
         Assert.False(field<GameObject>(three, "_equip").activeSelf);
+
+        game.currentPlayer = 2;
+        SceneManager.LoadScene("ShopScene");
+        ballButton(3, 0, false).equipBall();
+        Assert.Equal(3, PlayerInfo.Instance.equipBall);
     }
 
     [Fact]
