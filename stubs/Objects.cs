@@ -185,7 +185,7 @@ namespace UnityEngine
 
         public void StartCoroutine(string methodName)
         {
-            Routine routine = new Routine { name = methodName, body = (IEnumerator)invoke(methodName, null) };
+            Routine routine = new Routine { name = methodName, body = (IEnumerator)send(methodName) };
             if (step(routine))
             {
                 _routines.Add(routine);
@@ -215,11 +215,6 @@ namespace UnityEngine
             }
         }
 
-        internal void send(string message, object value = null)
-        {
-            invoke(message, value);
-        }
-
         internal void stepCoroutines()
         {
             foreach (Routine routine in _routines.ToArray())
@@ -245,7 +240,7 @@ namespace UnityEngine
         }
 
         // Unity finds its messages by name, private ones and those of base classes too.
-        object invoke(string methodName, object value)
+        internal object send(string methodName, object value = null)
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             for (System.Type type = GetType(); type != typeof(MonoBehaviour); type = type.BaseType)

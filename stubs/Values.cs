@@ -109,7 +109,7 @@ namespace UnityEngine
 
         public static int Range(int minInclusive, int maxExclusive)
         {
-            return maxExclusive <= minInclusive ? minInclusive : _random.Next(minInclusive, maxExclusive);
+            return _random.Next(minInclusive, maxExclusive);
         }
 
         public static float Range(float minInclusive, float maxInclusive)
@@ -120,7 +120,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
         Escape = 27
     }
 
