@@ -21,7 +21,7 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour behaviour in gameObject.behaviours())
             {
-                if (gameObject.activeSelf && behaviour.enabled && behaviour.awoken)
+                if (behaviour.isLive && behaviour.awoken)
                 {
                     behaviour.send("OnDisable");
                 }
@@ -209,7 +209,7 @@ namespace UnityEngine
                 awoken = true;
                 send("Awake");
             }
-            if (enabled && gameObject.activeSelf)
+            if (isLive)
             {
                 send("OnEnable");
             }
