@@ -5,11 +5,9 @@ public class AttendancePopup : UIScreen
 {
     void OnEnable()
     {
-        // The day number is Year*365 + DayOfYear. It is not a true day count, but it grows each
-        // day, except from Dec 31 of a leap year to Jan 1, where it gives the same value twice.
-        // For example, 2024-12-31 gives 2024*365+366, which equals 2025*365+1.
+        // The day number counts the days since 1 January of year 1, so it grows by one each day.
         System.DateTime today = System.DateTime.Today;
-        int today_day = (today.Year * 365) + today.DayOfYear;
+        int today_day = (today - System.DateTime.MinValue).Days;
         PlayerInfo.Instance.attendanceDay = today_day;
         PlayerInfo.Instance.Diamond += 1;
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -199,16 +200,22 @@ public class JobTests
         PlayerInfo.Instance.Diamond = 4;
         spawn<AttendancePopup>();
         DateTime today = DateTime.Today;
-        Assert.Equal(today.Year * 365 + today.DayOfYear, PlayerInfo.Instance.attendanceDay);
+        Assert.Equal((today - DateTime.MinValue).Days, PlayerInfo.Instance.attendanceDay);
         Assert.Equal(5, PlayerInfo.Instance.Diamond);
     }
 
     // Job 6: ball data
 
-    [Fact]
-    public void BallDataGivesEachBallItsPowerRow()
+    [Theory]
+    [InlineData("en-US")]
+    [InlineData("de-DE")]
+    public void BallDataGivesEachBallItsPowerRow(string culture)
     {
+        CultureInfo deviceCulture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo(culture);
+        typeof(Ball).GetField("_data", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Dictionary<int, BallData> data = Ball.BallDataById;
+        CultureInfo.CurrentCulture = deviceCulture;
         Assert.Equal(Enumerable.Range(0, 10), data.Keys.OrderBy(ball => ball));
         Assert.Equal(new[] { 0.5f, 1f, 10f }, new[] { data[0].triggerSize, data[0].bonusTriggerSize, data[0].force });
         Assert.Equal(new[] { 1f, 2f, 30f }, new[] { data[9].triggerSize, data[9].bonusTriggerSize, data[9].force });
