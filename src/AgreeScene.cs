@@ -49,9 +49,9 @@ public class AgreeScene : MonoBehaviour
                     UIManager.Instance.changeScene("GdprScene");
                 else 
                 {
-                    bool isFisrt = PlayerInfo.Instance.isFirstTime;
+                    bool isFirst = PlayerInfo.Instance.isFirstTime;
                     bool isOk =  MoreManager.Instance.isMoreViewOk();
-                    if (isFisrt || !isOk)
+                    if (isFirst || !isOk)
                         UIManager.Instance.changeScene("MainScene");
                     else
                         UIManager.Instance.changeScene("MoreScene");
