@@ -9,7 +9,7 @@ public class AlertTween : MonoBehaviour
     Color _color;
     Image _image;
 
-    //twin
+    //tween
     float _time;
     const float DURATION = 1.0f;
     bool _isReverse;
@@ -39,41 +39,41 @@ public class AlertTween : MonoBehaviour
         {
             if(_percent < 1)
             {
-                twinUpdate();
+                tweenUpdate();
             }
             else
             {
-                twinComplete();
+                tweenComplete();
             }
         }
         else
         {
             if(_percent > 0)
             {
-                twinUpdate();
+                tweenUpdate();
             }
             else
             {
-                twinComplete();
+                tweenComplete();
             }
         }
         
     }
 
-    void twinUpdate()
+    void tweenUpdate()
     {
-        twinApply();
-        twinPercentUpdate();
+        tweenApply();
+        tweenPercentUpdate();
     }
 
-    void twinApply()
+    void tweenApply()
     {
         // Alpha pulses between 0 and 0.7. For example, _percent 0.5 gives alpha 0.35.
         _color.a = Mathf.Lerp(0, 0.7f, _percent);
         _image.color = _color;
     }
 
-    void twinPercentUpdate()
+    void tweenPercentUpdate()
     {
         _time += Time.deltaTime;
         if (_isReverse)
@@ -90,7 +90,7 @@ public class AlertTween : MonoBehaviour
     /// Snaps to the nearer end, 0 or 1, then reverses direction, so it fades in and out every
     /// DURATION seconds.
     /// </summary>
-    void twinComplete()
+    void tweenComplete()
     {
         if (_percent >= 0.5f)
         {
@@ -100,11 +100,11 @@ public class AlertTween : MonoBehaviour
         {
             _percent = 0.0f;
         }
-        twinApply();
-        twinLoop();
+        tweenApply();
+        tweenLoop();
     }
 
-    void twinLoop()
+    void tweenLoop()
     {
         _isReverse = !_isReverse;
         _time = 0;
