@@ -73,8 +73,8 @@ class Ball
             if (!string.IsNullOrEmpty(line[i]))
             {
                 string[] lineData = line[i].Split(',');
-                int ballType = int.Parse(lineData[0]);
-                powerInfo[ballType] = new BallData(lineData[1], lineData[2], lineData[3]);
+                int powerType = int.Parse(lineData[0]);
+                powerInfo[powerType] = new BallData(lineData[1], lineData[2], lineData[3]);
             }
         }
     }
