@@ -7,8 +7,8 @@ public class Package : MonoBehaviour
     public Sprite[] itemImages;
     public Image item;
     private float random;
-    private int i;
-    private int j;
+    private int ballIndex;
+    private int itemIndex;
 
     /// <summary>
     /// The ball and item are picked before the 50% hide check, so even a hidden package holds a
@@ -16,10 +16,10 @@ public class Package : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-       i = Random.Range(0,ballImages.Length);
-       j = Random.Range(0,itemImages.Length);
-       ball.sprite = ballImages[i];
-       item.sprite = itemImages[j];
+       ballIndex = Random.Range(0,ballImages.Length);
+       itemIndex = Random.Range(0,itemImages.Length);
+       ball.sprite = ballImages[ballIndex];
+       item.sprite = itemImages[itemIndex];
 
         // Hides the package about half the time, so it appears on roughly 50% of enables.
         random = Random.Range(0f,1.0f);
@@ -37,12 +37,12 @@ public class Package : MonoBehaviour
     }
 
     /// <summary>
-    /// Called back after the video ends. It grants ball index i and 3 of item j. Only ball indices
-    /// 0 to 9 and item indices 0 to 4 grant anything, and any other picked index grants nothing.
+    /// Called back after the video ends. It grants the picked ball and 3 of the picked item. Only
+    /// ball indices 0 to 9 and item indices 0 to 4 grant anything, and any other index grants nothing.
     /// </summary>
     public void SendPackge()
     {
-        switch(i)
+        switch(ballIndex)
         {
             case 0:
             PlayerInfo.Instance.setOwnedBall(0);
@@ -77,7 +77,7 @@ public class Package : MonoBehaviour
         default:
         break;
         }
-        switch(j)
+        switch(itemIndex)
         {
             case 0:
             PlayerInfo.Instance.Item_SizeUp += 3;
