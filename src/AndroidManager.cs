@@ -75,14 +75,12 @@ public class AndroidManager
     /// </summary>
     public string getNationalCode()
     {
-        string code = "none";
-        return code;
+        return "none";
     }
 
     public string getLanguageCode()
     {
-        string code = "en";
-        return code;
+        return "en";
     }
 
     public string getUUID()
@@ -106,7 +104,6 @@ public class AndroidManager
 
     public string getVersionName()
     {
-        string version = "1.0.0";
-        return version;
+        return "1.0.0";
     }
 }

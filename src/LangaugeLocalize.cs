@@ -11,9 +11,8 @@ public class LangaugeLocalize : MonoBehaviour {
     {
         // The text already set on the label serves as the fallback, so an unknown or empty key
         // leaves the label unchanged.
-        string defValue = transform.GetComponent<Text>().text; ;
-        string str1 = LocalizationText.GetLocalizeTextByKey(WY_key, defValue);
-        transform.GetComponent<Text>().text = str1;
+        string defValue = transform.GetComponent<Text>().text;
+        transform.GetComponent<Text>().text = LocalizationText.GetLocalizeTextByKey(WY_key, defValue);
     }
 
 }
